@@ -22,6 +22,7 @@ namespace Order_Management
         TcpClient client = new TcpClient();
         public int UniqueID;
         private bool isWindowCrashed;
+        private static readonly ILog Log = LogManager.GetLogger(typeof(Form1));
 
         public Form1()
         {
