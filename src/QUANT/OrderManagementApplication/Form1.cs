@@ -615,9 +615,9 @@ namespace Order_Management
                     BinaryFormatter bin = new BinaryFormatter();
                     dataSourceList = (BindingList<Order>)bin.Deserialize(stream);
                 }
+                report_Grid.DataSource = dataSourceList;
                 if (dataSourceList != null && dataSourceList.Count > 0)
                 {
-                    report_Grid.DataSource = dataSourceList;
                     isFileAvaibale = true;
                 }
             }
