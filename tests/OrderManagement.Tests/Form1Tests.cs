@@ -178,6 +178,26 @@ namespace OrderManagement.Tests
         }
 
         [Fact]
+        public void SelectedRowIsModified()
+        {
+            using (var form = ShowNewForm())
+            {
+                Click(form, "connectToClientButton");
+                PlaceOrder(form, "CARZ", "sell", "40", "11");
+                Row(form, "CARZ", "Sell").Selected = true;
+                Application.DoEvents();
+                Assert.Equal("CARZ", Find<TextBox>(form, "scrip").Text);
+                Assert.Equal("40", Find<TextBox>(form, "order_Quantity").Text);
+                Assert.Equal("Modify Order", Find<Button>(form, "place_Order").Text);
+                Find<TextBox>(form, "order_Quantity").Text = "60";
+                Click(form, "place_Order");
+                WaitFor(() => (string)Row(form, "CARZ", "Sell").Cells[13].Value == "1");
+                Assert.Equal("60", Row(form, "CARZ", "Sell").Cells[5].Value);
+                Click(form, "DisconnectButton");
+            }
+        }
+
+        [Fact]
         public void RecoveryFileWithoutOrdersStillShowsNewOrders()
         {
             Form1.dataSourceList = new BindingList<Order>();

@@ -856,7 +856,7 @@ namespace Order_Management
         {
             try
             {
-                if (e.StateChanged == DataGridViewElementStates.Selected)
+                if (e.StateChanged.HasFlag(DataGridViewElementStates.Selected))
                 {
                     place_Order.Text = "Modify Order";
                     DataGridViewRow row = e.Row;
