@@ -8,6 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 namespace OrderServer
 {
@@ -28,7 +29,7 @@ namespace OrderServer
         static readonly Dictionary<string, StoredOrder> orders = new Dictionary<string, StoredOrder>();
         static long arrivals;
 
-        // Serves one connection after another on 127.0.0.1 at the port given as the one argument.
+        // Serves each connection on a thread of its own, on 127.0.0.1 at the port given as the one argument.
         public static void Main(string[] args)
         {
             var listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
@@ -36,17 +37,21 @@ namespace OrderServer
             Console.WriteLine("Order server stand-in listening on 127.0.0.1:" + args[0]);
             while (true)
             {
-                using (TcpClient client = listener.AcceptTcpClient())
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() =>
                 {
-                    try
+                    using (client)
                     {
-                        Serve(client.GetStream());
+                        try
+                        {
+                            Serve(client.GetStream());
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine("connection ended: " + ex.Message);
+                        }
                     }
-                    catch (Exception ex)
-                    {
-                        Console.WriteLine("connection ended: " + ex.Message);
-                    }
-                }
+                }) { IsBackground = true }.Start();
             }
         }
 
@@ -64,7 +69,10 @@ namespace OrderServer
                 }
                 string request = Encoding.ASCII.GetString(frame);
                 Console.WriteLine("got  " + request);
-                foreach (string reply in Answer(request))
+                List<string> replies;
+                lock (orders)
+                    replies = Answer(request);
+                foreach (string reply in replies)
                 {
                     Console.WriteLine("sent " + reply);
                     stream.Write(Encoding.ASCII.GetBytes(reply), 0, FrameLength);
