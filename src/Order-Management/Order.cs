@@ -154,7 +154,7 @@ namespace Order_Management
             }
         }
 
-        public string dateTime => DateTime.Now.ToString();
+        public string dateTime { get; } = DateTime.Now.ToString();
 
         public string version
         {
@@ -176,7 +176,7 @@ namespace Order_Management
             }
             var order_str = orderIndicator + orderID + (buysellInd == "Buy" ? 'B' : 'S').ToString() +
                             symbol.PadLeft(10, 'b') + pendingQuantity.Replace(",", "").PadLeft(8, '0') +
-                            (orderType == "Market" ? 'M' : 'L') + price.PadLeft(8,'0') + decimalPart.PadRight(2,'0') + "0" + version.PadLeft(8, '0');
+                            (orderType == "Market" ? 'M' : 'L') + price.PadLeft(8,'0') + decimalPart.PadRight(2,'0').Substring(0, 2) + "0" + version.PadLeft(8, '0');
             return order_str;
         }
     }

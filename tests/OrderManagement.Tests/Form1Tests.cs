@@ -94,6 +94,8 @@ namespace OrderManagement.Tests
                 status = "Pending", quantity = "100", limitPrice = "12.5", version = "0", pendingQuantity = "100"
             };
             Assert.Equal("10001BbbbbbbbSPY00000100L0000001250000000000", order.GetObjectByteArray());
+            order.limitPrice = "12.345"; // the frame holds two decimals
+            Assert.Equal("10001BbbbbbbbSPY00000100L0000001234000000000", order.GetObjectByteArray());
         }
 
         [Fact]
@@ -110,6 +112,9 @@ namespace OrderManagement.Tests
                 Assert.Equal(Color.LightGreen, Row(form, "XLF", "Buy").Cells[1].Style.BackColor);
                 Assert.Equal("50", Row(form, "XLF", "Sell").Cells[7].Value);
                 Assert.Equal(Color.LemonChiffon, Row(form, "XLF", "Sell").Cells[1].Style.BackColor);
+                Row(form, "XLF", "Sell").Selected = true;
+                Application.DoEvents();
+                Assert.Equal("150", Find<TextBox>(form, "order_Quantity").Text);
                 Click(form, "DisconnectButton");
             }
         }
@@ -152,11 +157,12 @@ namespace OrderManagement.Tests
         [Fact]
         public void RecoveryFileRestoresOrdersAndConnectRefreshesThem()
         {
-            string recoveryFile = ConfigurationManager.AppSettings["RecoveryFilepath"];
+            string recoveryFile = ConfigurationManager.AppSettings["RecoveryFilepath"], placed;
             using (var crashed = ShowNewForm())
             {
                 Click(crashed, "connectToClientButton");
                 PlaceOrder(crashed, "OIH", "buy", "20", "9");
+                placed = (string)Row(crashed, "OIH", "Buy").Cells[12].Value;
                 WaitFor(() => File.Exists(recoveryFile) && File.ReadAllText(recoveryFile).Contains("OIH"));
                 Click(crashed, "DisconnectButton");
             }
@@ -171,6 +177,7 @@ namespace OrderManagement.Tests
             {
                 form.Show();
                 Assert.Equal("Pending", Row(form, "OIH", "Buy").Cells[11].Value);
+                Assert.Equal(placed, Row(form, "OIH", "Buy").Cells[12].Value);
                 Click(form, "connectToClientButton");
                 WaitFor(() => (string)Row(form, "OIH", "Buy").Cells[11].Value == "Executed");
                 Click(form, "DisconnectButton");
@@ -193,6 +200,29 @@ namespace OrderManagement.Tests
                 Click(form, "place_Order");
                 WaitFor(() => (string)Row(form, "CARZ", "Sell").Cells[13].Value == "1");
                 Assert.Equal("60", Row(form, "CARZ", "Sell").Cells[5].Value);
+                Click(form, "DisconnectButton");
+            }
+        }
+
+        [Fact]
+        public void TickedOrderIsModifiedThroughTheGridModifyButton()
+        {
+            using (var form = ShowNewForm())
+            {
+                Click(form, "connectToClientButton");
+                PlaceOrder(form, "FAB", "buy", "1500", "4");
+                WaitFor(() => (string)Row(form, "FAB", "Buy").Cells[10].Value == "4.00");
+                Row(form, "FAB", "Buy").Cells[0].Value = true;
+                Find<Button>(form, "modify_grid_button").Visible = true; // the designer hides it
+                Click(form, "modify_grid_button");
+                Assert.Equal("FAB", Find<TextBox>(form, "scrip").Text);
+                Assert.Equal("1500", Find<TextBox>(form, "order_Quantity").Text);
+                Assert.True(Find<RadioButton>(form, "buy").Checked);
+                Assert.True(Find<RadioButton>(form, "limit_Order").Checked);
+                Find<TextBox>(form, "limit_Price").Text = "5";
+                Click(form, "place_Order");
+                WaitFor(() => (string)Row(form, "FAB", "Buy").Cells[13].Value == "1");
+                Assert.Equal("5.00", Row(form, "FAB", "Buy").Cells[10].Value);
                 Click(form, "DisconnectButton");
             }
         }

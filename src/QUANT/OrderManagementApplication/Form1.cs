@@ -381,8 +381,13 @@ namespace Order_Management
                         try
                         {
                             byte[] myReadBuffer = new byte[44];
-                            int bytesRead = stream.Read(myReadBuffer, 0, myReadBuffer.Length);
-                            if (bytesRead == 0)
+                            int bytesRead = 0, count;
+                            do
+                            {
+                                count = stream.Read(myReadBuffer, bytesRead, myReadBuffer.Length - bytesRead);
+                                bytesRead += count;
+                            } while (count > 0 && bytesRead < myReadBuffer.Length);
+                            if (bytesRead < myReadBuffer.Length)
                                 break;
                             String myCompleteMessage = Encoding.ASCII.GetString(myReadBuffer, 0, myReadBuffer.Length);
 
@@ -538,11 +543,11 @@ namespace Order_Management
                         orderObj = new Order();
                         orderObj.orderID = Convert.ToString(report_Grid.Rows[i].Cells[1].Value);
                         orderObj.orderIndicator = Convert.ToString(report_Grid.Rows[i].Cells[2].Value);
-                        orderObj.buysellInd = Convert.ToString(report_Grid.Rows[i].Cells[3].Value);
+                        orderObj.buysellInd = Convert.ToString(report_Grid.Rows[i].Cells[3].Value) == "Buy" ? "B" : "S";
                         orderObj.symbol = Convert.ToString(report_Grid.Rows[i].Cells[4].Value);
-                        orderObj.quantity = Convert.ToString(report_Grid.Rows[i].Cells[5].Value);
+                        orderObj.quantity = Convert.ToString(report_Grid.Rows[i].Cells[5].Value).Replace(",", "");
                         orderObj.pendingQuantity = Convert.ToString(report_Grid.Rows[i].Cells[7].Value);
-                        orderObj.orderType = Convert.ToString(report_Grid.Rows[i].Cells[9].Value);
+                        orderObj.orderType = Convert.ToString(report_Grid.Rows[i].Cells[9].Value) == "Market" ? "M" : "L";
                         orderObj.limitPrice = Convert.ToString(report_Grid.Rows[i].Cells[10].Value);
                         orderObj.status = Convert.ToString(report_Grid.Rows[i].Cells[11].Value);
                         orderObj.version = Convert.ToString(report_Grid.Rows[i].Cells[13].Value);
@@ -739,6 +744,7 @@ namespace Order_Management
         {
             try
             {
+                ResetForm();
                 List<Order> orderlist = ModificationId(sender);
                 if (orderlist != null && orderlist.Count > 1)
                 {
@@ -752,11 +758,11 @@ namespace Order_Management
                 {
                     scrip.Enabled = false;
                     scrip.Text = orderlist[0].symbol;
-                    order_Quantity.Text = orderlist[0].quantity;
+                    order_Quantity.Text = orderlist[0].quantity.Replace(",", "");
                     limit_Price.Text = orderlist[0].limitPrice;
                     order_Id.Text = orderlist[0].orderID;
                     version.Text = orderlist[0].version;
-                    if (orderlist[0].buysellInd == "B")
+                    if (orderlist[0].buysellInd == "Buy")
                     {
                         buy.Checked = true;
                     }
@@ -764,7 +770,7 @@ namespace Order_Management
                     {
                         sell.Checked = true;
                     }
-                    if (orderlist[0].orderType == "M")
+                    if (orderlist[0].orderType == "Market")
                     {
                         market_Order.Checked = true;
                     }
@@ -777,10 +783,6 @@ namespace Order_Management
             catch (Exception ex)
             {
                 Log.Error(ex);
-            }
-            finally
-            {
-                ResetForm();
             }
 
         }
@@ -865,7 +867,7 @@ namespace Order_Management
                     order_Id.Text = order.orderID;
                     scrip.Text = order.symbol;
                     limit_Price.Text = order.limitPrice.Replace(",","");
-                    order_Quantity.Text = order.pendingQuantity.Replace(",","");
+                    order_Quantity.Text = order.quantity.Replace(",","");
                     version.Text = order.version;
                     if ((order.buysellInd == "B") || (order.buysellInd == "Buy"))
                     {
