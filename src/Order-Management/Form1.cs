@@ -31,7 +31,7 @@ namespace Order_Management
             panel3.Enabled = false;
 
             report_Grid.Width = Screen.PrimaryScreen.Bounds.Width - Convert.ToInt32(Screen.PrimaryScreen.Bounds.Width * 0.1);
-            IntializeGrid();
+            InitializeGrid();
             label2.Width = Screen.PrimaryScreen.Bounds.Width;
             report_Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             isWindowCrashed = ReadFromBinaryFile();
@@ -45,7 +45,7 @@ namespace Order_Management
             scrip.AutoCompleteCustomSource = autocompletesymbol;
         }
 
-        private void IntializeGrid()
+        private void InitializeGrid()
         {
             try
             {
@@ -447,13 +447,13 @@ namespace Order_Management
             {
                 int[] orderArray = { 1, 4, 1, 10, 8, 1, 10, 1, 8 };
                 List<string> orderBreakdown = new List<string>();
-                string repaindervalue1 = value;
-                for (int j = 0; j < repaindervalue1.Length; j++)
+                string remainingValue = value;
+                for (int j = 0; j < remainingValue.Length; j++)
                 {
-                    orderBreakdown.Add(repaindervalue1.Substring(0, (Convert.ToInt32(orderArray[j]))));
-                    repaindervalue1 = repaindervalue1.Substring(Convert.ToInt32(orderArray[j]));
+                    orderBreakdown.Add(remainingValue.Substring(0, (Convert.ToInt32(orderArray[j]))));
+                    remainingValue = remainingValue.Substring(Convert.ToInt32(orderArray[j]));
                 }
-                orderBreakdown.Add(repaindervalue1);
+                orderBreakdown.Add(remainingValue);
 
                 return new Order
                 {
@@ -612,7 +612,7 @@ namespace Order_Management
 
         public bool ReadFromBinaryFile()
         {
-            bool isFileAvaibale = false;
+            bool isFileAvailable = false;
             try
             {
                 using (Stream stream = File.Open(ConfigurationSettings.AppSettings["RecoveryFilepath"], FileMode.OpenOrCreate))
@@ -623,14 +623,14 @@ namespace Order_Management
                 report_Grid.DataSource = dataSourceList;
                 if (dataSourceList != null && dataSourceList.Count > 0)
                 {
-                    isFileAvaibale = true;
+                    isFileAvailable = true;
                 }
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
             }
-            return isFileAvaibale;
+            return isFileAvailable;
 
         }
         private void modify_Order_Click(object sender, EventArgs e)
