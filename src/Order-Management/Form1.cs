@@ -181,7 +181,7 @@ namespace Order_Management
                         currentOrder.limitPrice = !string.IsNullOrWhiteSpace(limit_Price.Text) ? limit_Price.Text : "0";
                         currentOrder.version = !string.IsNullOrWhiteSpace(version.Text) ? version.Text : "0";
                         currentOrder.pendingQuantity = Convert.ToString(modifyQuantity - executedQuantity);
-                        create(currentOrder);
+                        SendOrder(currentOrder);
                         ResetForm();
                     }
                     else
@@ -255,7 +255,7 @@ namespace Order_Management
                     }
                     if (!dataSourceList.Any(s => s.orderID == newOrder.orderID))
                         dataSourceList.Add(newOrder);
-                    create(newOrder);
+                    SendOrder(newOrder);
                     ResetForm();
 
                 }
@@ -358,7 +358,7 @@ namespace Order_Management
                 {
                     UniqueID++;
                     orderObject.orderIndicator = "4";
-                    create(orderObject);
+                    SendOrder(orderObject);
                 }
                 report_Grid.Refresh();
             }
@@ -425,10 +425,10 @@ namespace Order_Management
                 return null;
         }
 
-        private string GetQuantity(string pendingQuantity)
+        private string GetQuantity(string quantity)
         {
-            if (pendingQuantity != null)
-                return pendingQuantity.ToString().PadLeft(8, '0');
+            if (quantity != null)
+                return quantity.ToString().PadLeft(8, '0');
             else
                 return null;
         }
@@ -508,14 +508,14 @@ namespace Order_Management
 
         }
 
-        private void create(Order order)
+        private void SendOrder(Order order)
         {
             try
             {
-                string orderObj = order.GetObjectByteArray();
+                string orderString = order.GetOrderString();
                 if (client != null && client.Connected)
                 {
-                    byte[] byte_data = Encoding.ASCII.GetBytes(orderObj);
+                    byte[] byte_data = Encoding.ASCII.GetBytes(orderString);
                     NetworkStream network_stream = client.GetStream();
                     network_stream.Write(byte_data, 0, byte_data.Length);
                     network_stream.Flush();
@@ -528,7 +528,7 @@ namespace Order_Management
             }
         }
 
-        private List<Order> ModificationId(Object sender)
+        private List<Order> GetTickedOrders(Object sender)
         {
             List<Order> orderlist = new List<Order>();
             int rowCount = report_Grid.Rows.Count;
@@ -537,8 +537,8 @@ namespace Order_Management
             {
                 for (int i = 0; i < rowCount; i++)
                 {
-                    var symbol = report_Grid.Rows[i].Cells[0].Value;
-                    if (symbol != null && symbol.ToString() == "True")
+                    var ticked = report_Grid.Rows[i].Cells[0].Value;
+                    if (ticked != null && ticked.ToString() == "True")
                     {
                         orderObj = new Order();
                         orderObj.orderID = Convert.ToString(report_Grid.Rows[i].Cells[1].Value);
@@ -586,7 +586,7 @@ namespace Order_Management
 
         }
 
-        public void SaveToTxt()
+        public void SaveToBinaryFile()
         {
             try
             {
@@ -680,7 +680,7 @@ namespace Order_Management
                     limitPrice = limitPrice
 
                 };
-                create(modifyOrder);
+                SendOrder(modifyOrder);
             }
             catch (Exception ex)
             {
@@ -708,13 +708,13 @@ namespace Order_Management
         {
             try
             {
-                List<Order> orderListObject = ModificationId(sender);
+                List<Order> orderListObject = GetTickedOrders(sender);
                 foreach (Order obj in orderListObject)
                 {
                     if ((obj.status == "Pending") || (obj.status == "Partially Executed"))
                     {
                         obj.orderIndicator = "2";
-                        create(obj);
+                        SendOrder(obj);
                     }
                     else if (obj.status == "Cancelled")
                     {
@@ -745,7 +745,7 @@ namespace Order_Management
             try
             {
                 ResetForm();
-                List<Order> orderlist = ModificationId(sender);
+                List<Order> orderlist = GetTickedOrders(sender);
                 if (orderlist != null && orderlist.Count > 1)
                 {
                     MessageBox.Show("Modification for Multiple Orders is not supported.");
@@ -808,14 +808,14 @@ namespace Order_Management
                     panel2.Enabled = true;
                     panel3.Enabled = true;
                 }
-                Thread thread_2 = new Thread(new ThreadStart(ReceiveDataFromServer));
-                thread_2.Name = "receiveresponse";
-                thread_2.IsBackground = true;
-                thread_2.Start();
-                Thread thread_3 = new Thread(new ThreadStart(SaveToTxt));
-                thread_3.Name = "savetofile";
-                thread_3.IsBackground = true;
-                thread_3.Start();
+                Thread receiveThread = new Thread(new ThreadStart(ReceiveDataFromServer));
+                receiveThread.Name = "receiveresponse";
+                receiveThread.IsBackground = true;
+                receiveThread.Start();
+                Thread saveThread = new Thread(new ThreadStart(SaveToBinaryFile));
+                saveThread.Name = "savetofile";
+                saveThread.IsBackground = true;
+                saveThread.Start();
                 if (isWindowCrashed)
                 {
                     CheckStatus();

@@ -164,7 +164,7 @@ namespace Order_Management
         }
         #endregion
 
-        public string GetObjectByteArray()
+        public string GetOrderString()
         {
             var price = !string.IsNullOrWhiteSpace(limitPrice) ? limitPrice : "0";
             var decimalPart = "0";

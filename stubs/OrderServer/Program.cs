@@ -1,6 +1,6 @@
 // Stand-in for the order server that Form1 connects to: the real server is not part of this code and
 // can't be had here. Worked out from the client alone: it takes the 44-character frames that
-// Order.GetObjectByteArray writes, keeps the orders, matches buys against sells of the same symbol and
+// Order.GetOrderString writes, keeps the orders, matches buys against sells of the same symbol and
 // answers with frames that Form1.GetOrderObject reads.
 using System;
 using System.Collections.Generic;

@@ -93,9 +93,9 @@ namespace OrderManagement.Tests
                 orderID = "0001", orderIndicator = "1", orderType = "L", symbol = "SPY", buysellInd = "B",
                 status = "Pending", quantity = "100", limitPrice = "12.5", version = "0", pendingQuantity = "100"
             };
-            Assert.Equal("10001BbbbbbbbSPY00000100L0000001250000000000", order.GetObjectByteArray());
+            Assert.Equal("10001BbbbbbbbSPY00000100L0000001250000000000", order.GetOrderString());
             order.limitPrice = "12.345"; // the frame holds two decimals
-            Assert.Equal("10001BbbbbbbbSPY00000100L0000001234000000000", order.GetObjectByteArray());
+            Assert.Equal("10001BbbbbbbbSPY00000100L0000001234000000000", order.GetOrderString());
         }
 
         [Fact]
@@ -169,7 +169,7 @@ namespace OrderManagement.Tests
             using (var trader = new TcpClient("127.0.0.1", int.Parse(ConfigurationManager.AppSettings["ServerPort"])))
             {
                 var sell = new Order { orderIndicator = "1", orderID = "0900", buysellInd = "S", symbol = "OIH", pendingQuantity = "20", orderType = "M", limitPrice = "9", version = "0" };
-                trader.GetStream().Write(Encoding.ASCII.GetBytes(sell.GetObjectByteArray()), 0, 44);
+                trader.GetStream().Write(Encoding.ASCII.GetBytes(sell.GetOrderString()), 0, 44);
                 trader.GetStream().Read(new byte[88], 0, 88);
             }
             Form1.dataSourceList = new BindingList<Order>();
