@@ -420,7 +420,7 @@ namespace Order_Management
         private string GetLimitPrice(string price)
         {
             if (price != null)
-                return price.ToString().PadLeft(10, '0');
+                return price.PadLeft(10, '0');
             else
                 return null;
         }
@@ -428,7 +428,7 @@ namespace Order_Management
         private string GetQuantity(string quantity)
         {
             if (quantity != null)
-                return quantity.ToString().PadLeft(8, '0');
+                return quantity.PadLeft(8, '0');
             else
                 return null;
         }
@@ -436,7 +436,7 @@ namespace Order_Management
         private string GetSymbol(string symbol)
         {
             if (symbol != null)
-                return symbol.ToString().PadLeft(10, 'b');
+                return symbol.PadLeft(10, 'b');
             else
                 return null;
         }
@@ -450,8 +450,8 @@ namespace Order_Management
                 string remainingValue = value;
                 for (int j = 0; j < remainingValue.Length; j++)
                 {
-                    orderBreakdown.Add(remainingValue.Substring(0, (Convert.ToInt32(orderArray[j]))));
-                    remainingValue = remainingValue.Substring(Convert.ToInt32(orderArray[j]));
+                    orderBreakdown.Add(remainingValue.Substring(0, orderArray[j]));
+                    remainingValue = remainingValue.Substring(orderArray[j]);
                 }
                 orderBreakdown.Add(remainingValue);
 
@@ -861,8 +861,6 @@ namespace Order_Management
                 if (e.StateChanged.HasFlag(DataGridViewElementStates.Selected))
                 {
                     place_Order.Text = "Modify Order";
-                    DataGridViewRow row = e.Row;
-                    var d = report_Grid.Rows[e.Row.Index].Cells;
                     Order order = dataSourceList[e.Row.Index];
                     order_Id.Text = order.orderID;
                     scrip.Text = order.symbol;

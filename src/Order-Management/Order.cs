@@ -96,7 +96,7 @@ namespace Order_Management
                     decimalPart = (100 * pendingQty) / qty;
                 }
                 
-                return Convert.ToString($"{decimalPart:0.00}" + " %");
+                return $"{decimalPart:0.00} %";
             }
         }
 
@@ -174,7 +174,7 @@ namespace Order_Management
                 price = priceSplit[0];
                 decimalPart = priceSplit[1];
             }
-            var order_str = orderIndicator + orderID + (buysellInd == "Buy" ? 'B' : 'S').ToString() +
+            var order_str = orderIndicator + orderID + (buysellInd == "Buy" ? 'B' : 'S') +
                             symbol.PadLeft(10, 'b') + pendingQuantity.Replace(",", "").PadLeft(8, '0') +
                             (orderType == "Market" ? 'M' : 'L') + price.PadLeft(8,'0') + decimalPart.PadRight(2,'0').Substring(0, 2) + "0" + version.PadLeft(8, '0');
             return order_str;
