@@ -26,11 +26,18 @@ namespace OrderManagement.Tests
                 { IsBackground = true }.Start();
         }
 
-        static Form1 ShowNewForm()
+        // The forms of earlier tests go on saving the list to the recovery file, each under a lock on that list.
+        static Form1 ShowNewForm(Action prepareRecoveryFile = null)
         {
-            Form1.dataSourceList = new BindingList<Order>();
-            File.Delete(ConfigurationManager.AppSettings["RecoveryFilepath"]);
-            var form = new Form1();
+            var list = new BindingList<Order>();
+            Form1 form;
+            lock (Form1.dataSourceList)
+            lock (list)
+            {
+                Form1.dataSourceList = list;
+                (prepareRecoveryFile ?? (() => File.Delete(ConfigurationManager.AppSettings["RecoveryFilepath"])))();
+                form = new Form1();
+            }
             form.Show();
             Application.DoEvents();
             return form;
@@ -163,7 +170,7 @@ namespace OrderManagement.Tests
                 Click(crashed, "connectToClientButton");
                 PlaceOrder(crashed, "OIH", "buy", "20", "9");
                 placed = (string)Row(crashed, "OIH", "Buy").Cells[12].Value;
-                WaitFor(() => File.Exists(recoveryFile) && File.ReadAllText(recoveryFile).Contains("OIH"));
+                WaitFor(() => { lock (Form1.dataSourceList) return File.Exists(recoveryFile) && File.ReadAllText(recoveryFile).Contains("OIH"); });
                 Click(crashed, "DisconnectButton");
             }
             using (var trader = new TcpClient("127.0.0.1", int.Parse(ConfigurationManager.AppSettings["ServerPort"])))
@@ -172,10 +179,8 @@ namespace OrderManagement.Tests
                 trader.GetStream().Write(Encoding.ASCII.GetBytes(sell.GetOrderString()), 0, 44);
                 trader.GetStream().Read(new byte[88], 0, 88);
             }
-            Form1.dataSourceList = new BindingList<Order>();
-            using (var form = new Form1())
+            using (var form = ShowNewForm(() => { }))
             {
-                form.Show();
                 Assert.Equal("Pending", Row(form, "OIH", "Buy").Cells[11].Value);
                 Assert.Equal(placed, Row(form, "OIH", "Buy").Cells[12].Value);
                 Click(form, "connectToClientButton");
@@ -230,12 +235,12 @@ namespace OrderManagement.Tests
         [Fact]
         public void RecoveryFileWithoutOrdersStillShowsNewOrders()
         {
-            Form1.dataSourceList = new BindingList<Order>();
-            using (Stream stream = File.Open(ConfigurationManager.AppSettings["RecoveryFilepath"], FileMode.Create))
-                new BinaryFormatter().Serialize(stream, new BindingList<Order>());
-            using (var form = new Form1())
+            using (var form = ShowNewForm(() =>
             {
-                form.Show();
+                using (Stream stream = File.Open(ConfigurationManager.AppSettings["RecoveryFilepath"], FileMode.Create))
+                    new BinaryFormatter().Serialize(stream, new BindingList<Order>());
+            }))
+            {
                 Click(form, "connectToClientButton");
                 PlaceOrder(form, "PDP", "buy", "20", "9");
                 Assert.Equal("Pending", Row(form, "PDP", "Buy").Cells[11].Value);
